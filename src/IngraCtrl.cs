@@ -30,10 +30,10 @@ public class IngraCtrl : MonoBehaviour
     {
         GetComponent<MeshRenderer>().enabled = false;
         GetComponent<MeshCollider>().enabled = false;
-        for (int i = 0; i < SpawnObj.Length; i = i + 1)
+        for (int i = 0; i < SpawnObj.Length; i++)
         {
             var go = Instantiate(SpawnObj[i], spawnPoint.position + new Vector3(Random.Range(-0.1f, 0.1f), 0, Random.Range(-0.1f, 0.1f)), 
-            Quaternion.Euler(Random.Range(0,180), Random.Range(0, 180), Random.Range(0, 180))) as GameObject;
+            Quaternion.Euler(Random.Range(0,180), Random.Range(0, 180), Random.Range(0, 180)));
             go.transform.SetParent(spawnPoint);
             yield return new WaitForSeconds(0.5f);
         }
