@@ -70,7 +70,7 @@ public class IngraCtrl : MonoBehaviour
         {
             AudioSource.PlayClipAtPoint(GM.Inst.moika, transform.position);
         }
-        for (int i = 10; i >= -10; i = i - 1)
+        for (int i = 10; i >= -10; i--)
         {
             _3DText.text = i + string.Empty;
             if (i == 0)
